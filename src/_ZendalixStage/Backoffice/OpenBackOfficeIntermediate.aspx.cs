@@ -16,7 +16,7 @@ public partial class OpenBackOfficeIntermediate : FT.BasePageUI
         string[] arrStr1 = null;
         string[] arrStr2 = null;
         string[] arrStr3 = null;
-        string str10 = null;
+        string userIdKey = null;
         string str11 = null;
 
         if (ConfigManager.PAYOUT_REPORT.Trim() != "")
@@ -32,7 +32,7 @@ public partial class OpenBackOfficeIntermediate : FT.BasePageUI
             ds = genericSpManager.ExecuteDataSet("stp_GetSSOConfiguration",link1);
             if (ds != null && ds.Tables[0].Rows.Count > 0)
             {
-                str10 = ds.Tables[0].Rows[0]["UID"].ToString();
+                userIdKey = ds.Tables[0].Rows[0]["UID"].ToString();
                 str11 = ds.Tables[0].Rows[0]["SessionId"].ToString();
                 arrStr1 = ds.Tables[0].Rows[0]["Param1"].ToString().Split('=');
                 arrStr2 = ds.Tables[0].Rows[0]["Param2"].ToString().Split('=');
@@ -40,7 +40,7 @@ public partial class OpenBackOfficeIntermediate : FT.BasePageUI
                 hidMethod.Value = ds.Tables[0].Rows[0]["Method"].ToString();
             }
        
-            hidUserId.ID = str10.Trim();                                                    
+            hidUserId.ID = userIdKey.Trim();                                                    
             hidSessionId.ID = str11.Trim();
             hidCallingApp.ID = arrStr1[0].Trim();
             hidTargetApp.ID = arrStr2[0].Trim();
@@ -55,7 +55,7 @@ public partial class OpenBackOfficeIntermediate : FT.BasePageUI
                 hidMethod.Value = "POST";
             }
             sBackOfficeUrl = HttpUtility.UrlDecode(ds.Tables[0].Rows[0]["SSOLink"].ToString());
-            hidUserId.Value = Request.QueryString[str10].Trim();            
+            hidUserId.Value = Request.QueryString[userIdKey].Trim();            
             hidSessionId.Value = Request.QueryString[str11].Trim();            
         }
         catch (Exception ex)
@@ -63,13 +63,13 @@ public partial class OpenBackOfficeIntermediate : FT.BasePageUI
             ErrorLog.WriteLog("SSOLink", "Page_Load", GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
         }       
 
-        if (Request.QueryString["Link"].Trim() !="3" && Request.QueryString[str10].Trim() !="0" )
+        if (Request.QueryString["Link"].Trim() !="3" && Request.QueryString[userIdKey].Trim() !="0" )
         {                    
             hidCallingApp.ID = arrStr1[0];
             hidCallingApp.Value = Request.QueryString[arrStr1[0]];
             hidTargetApp.ID = arrStr2[0];
             hidTargetApp.Value = Request.QueryString[arrStr2[0]];
-            link = "?" + str10 + "=" + Request.QueryString[str10].Trim() + "&";
+            link = "?" + userIdKey + "=" + Request.QueryString[userIdKey].Trim() + "&";
             link += str11 + "=" + Request.QueryString[str11] + "&";
             link += "Link=" + link1 + "&";
                         
@@ -77,7 +77,7 @@ public partial class OpenBackOfficeIntermediate : FT.BasePageUI
             link += arrStr2[0] + "=" + Request.QueryString[arrStr2[0]] + "&";
             link += "Product=Diet";       
         }
-        if (Request.QueryString["Link"].Trim() == "3" && Request.QueryString[str10].Trim() !="0")
+        if (Request.QueryString["Link"].Trim() == "3" && Request.QueryString[userIdKey].Trim() !="0")
         {
             hidCallingApp.ID = arrStr1[0];
             hidCallingApp.Value = Request.QueryString[arrStr1[0]];
@@ -86,7 +86,7 @@ public partial class OpenBackOfficeIntermediate : FT.BasePageUI
             hidReport.ID = arrStr3[0];
             hidReport.Value = Request.QueryString[arrStr3[0]];
 
-            link = "?" + str10 + "=" + Request.QueryString[str10].Trim() + "&";
+            link = "?" + userIdKey + "=" + Request.QueryString[userIdKey].Trim() + "&";
             link += str11 + "=" + Request.QueryString[str11] + "&";
             link += "Link=" + link1 + "&";
 
