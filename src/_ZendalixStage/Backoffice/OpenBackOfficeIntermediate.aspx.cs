@@ -36,7 +36,6 @@ public partial class OpenBackOfficeIntermediate : FT.BasePageUI
                 str11 = ds.Tables[0].Rows[0]["SessionId"].ToString();
                 arrStr1 = ds.Tables[0].Rows[0]["Param1"].ToString().Split('=');
                 arrStr2 = ds.Tables[0].Rows[0]["Param2"].ToString().Split('=');
-                ds.Tables[0].Rows[0]["Encode"].ToString();
                 hidMethod.Value = ds.Tables[0].Rows[0]["Method"].ToString();
             }
        
